@@ -1,0 +1,281 @@
+using System;
+using System.Collections.Generic;
+using System.Text;
+using System.IO;
+using System.Xml;
+using System.Windows.Forms;
+
+
+using System.Collections;
+using OpenNETCF.Security.Cryptography;
+
+namespace PocketPasswordWallet
+{
+    public class DataEngine
+    {
+        Hashtable items;
+
+        string filename = "PPW.xml";
+        string filemd5 = "PPWData.dat";
+
+        public DataEngine()
+        {
+            items = new Hashtable();
+        }
+
+        public void LoadAccounts()
+        {
+            int id = 0;
+            string username = "";
+            string password = "";
+            string desc = "";
+            string nm = "";
+            string unm = "";
+            string pwd = "";
+            string dsc = "";
+            string nam = "";
+
+            FileInfo fp = new FileInfo(filename);
+
+            if (fp.Exists)
+            {
+                
+                XmlDocument doc = new XmlDocument();
+                doc.XmlResolver = null;
+                doc.Load(filename);
+                XmlNode elem = doc.DocumentElement;
+                foreach(XmlNode child in elem.ChildNodes)
+                {
+                    if (child.LocalName.Equals("Account"))
+                    {
+                        foreach (XmlAttribute attri in child.Attributes)
+                            if (attri.Name == "ID") id = Convert.ToInt32(attri.InnerText);
+                    }
+                    XmlNodeList node = child.ChildNodes;
+                    foreach (XmlNode nodo in node)
+                    {
+                        if (nodo.Name == "name") nam = nodo.InnerText;
+                        if (nodo.Name == "username") unm = nodo.InnerText;
+                        if (nodo.Name == "password") pwd = nodo.InnerText;
+                        if (nodo.Name == "description") dsc = nodo.InnerText;
+                    }
+                    if (!Global.DE.ExistAccount(id))
+                    {
+                            
+                            nm = Global.DE.Decrypt3DES(nam);
+                            username = Global.DE.Decrypt3DES(unm);
+                            password = Global.DE.Decrypt3DES(pwd);
+                            desc = Global.DE.Decrypt3DES(dsc);
+
+                            account temp = new account(id, nm, username, password, desc);
+                            items.Add(id, temp);
+                        
+                    }
+                } 
+            }
+            else
+            {
+                XmlTextWriter textWritter = new XmlTextWriter(filename, null);
+                textWritter.WriteStartDocument();
+                textWritter.WriteStartElement("", "Accounts", "");
+                textWritter.WriteEndElement();
+                textWritter.Flush();
+                textWritter.Close();    
+
+            }
+        }
+        
+        public void SaveAccounts()
+        {
+                XmlTextWriter tw = new XmlTextWriter(filename, null);
+                try
+                {
+                    tw.WriteStartDocument();
+                    tw.WriteStartElement("", "Accounts", "");
+                    ICollection keys = items.Keys;
+                    string usr, pwd, nm, nom, unm, nam, pas, dsc;
+                    
+                    account temp;
+
+                    foreach (int key in keys)
+                    {
+                        usr = ""; pwd = ""; nm = ""; nom = ""; unm = ""; nam = ""; pas = ""; dsc = "";
+
+                        temp = (account)items[key];
+                        nm = temp.getName();
+                        usr = temp.getUsername();
+                        pwd = temp.getPassword();
+                        dsc = temp.getDesc();
+                        
+                        nom = Global.DE.Encrypt3DES(nm);
+                        unm = Global.DE.Encrypt3DES(usr);
+                        pas = Global.DE.Encrypt3DES(pwd);
+                        nam = Global.DE.Encrypt3DES(dsc);
+
+                        tw.WriteStartElement("", "Account", "");
+                        tw.WriteStartAttribute("", "ID", "");
+                        tw.WriteString(key.ToString());
+                        tw.WriteEndAttribute();
+                        tw.WriteStartElement("", "name", "");
+                        tw.WriteString(nom);
+                        tw.WriteEndElement();
+                        tw.WriteStartElement("", "username", "");
+                        tw.WriteString(unm);
+                        tw.WriteEndElement();
+                        tw.WriteStartElement("", "password", "");
+                        tw.WriteString(pas);
+                        tw.WriteEndElement();
+                        tw.WriteStartElement("", "description", "");
+                        tw.WriteString(nam);
+                        tw.WriteEndElement();
+                        tw.WriteEndElement();
+                    }
+                    tw.WriteEndElement();
+                    tw.Flush();
+
+                    MessageBox.Show("Salvataggio completato con successo!");
+
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.ToString());
+
+                }
+                finally
+                {
+                    if (tw != null)
+                        tw.Close();
+
+                }
+            
+
+        }
+
+
+        public account getAccount(int id)
+        {
+            return (account)items[id];
+        }
+
+        public bool ExistAccount(int id)
+        {
+
+            return (items.ContainsKey(id));
+        }
+
+        public ArrayList getAllAccounts()
+        {
+            ArrayList ret = new ArrayList();
+            ICollection keys = items.Keys;
+            account x;
+            foreach (int key in keys)
+            {
+                
+                x = (account)items[key];
+                ret.Add(x);
+            }
+
+            return ret;
+        }
+
+        public void createAccount(String AccountName, String Username, String Password,String desc)
+        {
+            int i = 1;
+            while(items.ContainsKey(i)) i++;
+            account temp = new account(i, AccountName, Username, Password, desc);
+            items.Add(i, temp);
+
+        }
+
+        public void deleteAccount(int id)
+        {
+
+            items.Remove(id);
+
+        }
+        public void modifyAccount(int id, string AccountName, string Username, string Password, string desc)
+        {
+            account temp = new account(id, AccountName, Username, Password, desc);
+            items[id] = temp;
+        }
+
+        public void changeKey(String newKey)
+        {
+
+        }
+
+        public String Encrypt3DES(String datastr)
+        {
+
+            TripleDESCryptoServiceProvider des3 = new TripleDESCryptoServiceProvider();
+
+            byte[] key = System.Text.Encoding.Unicode.GetBytes(Global.KEY);
+            byte[] IV = System.Text.Encoding.Unicode.GetBytes("asde");
+            des3.Key = key;
+            des3.IV = IV;
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(datastr);
+            
+            byte[] dataenc = des3.EncryptValue(data);
+            return System.Text.Encoding.Unicode.GetString(dataenc, 0, Convert.ToInt32(dataenc.Length));
+
+        }
+        public string EncryptMD5(String datastr)
+        {
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+
+            byte[] data = System.Text.Encoding.ASCII.GetBytes(datastr);
+
+            byte[] dataenc = md5.ComputeHash(data);
+            return System.Text.Encoding.Unicode.GetString(dataenc, 0, Convert.ToInt32(dataenc.Length));
+
+        }
+
+        public String Decrypt3DES(String cipherstr)
+        {
+
+            TripleDESCryptoServiceProvider des3 = new TripleDESCryptoServiceProvider();
+            byte[] key = System.Text.Encoding.Unicode.GetBytes(Global.KEY);
+            byte[] IV = System.Text.Encoding.Unicode.GetBytes("asde");
+
+            des3.Key = key;
+            des3.IV = IV;
+            byte[] data = System.Text.Encoding.Unicode.GetBytes(cipherstr);
+
+            byte[] datadec = des3.DecryptValue(data);
+
+            return System.Text.Encoding.ASCII.GetString(datadec, 0, (datadec.Length));
+
+        }
+
+        public void SaveMD5(String datastr)
+        {
+            String md = EncryptMD5(datastr);
+
+            FileStream fs = new FileStream(filemd5, FileMode.Create, FileAccess.Write);
+            StreamWriter w = new StreamWriter(fs);
+            w.WriteLine(md);
+            w.Close();
+            fs.Close();
+        }
+        public String LoadMD5()
+        {
+
+            FileStream fs = new FileStream(filemd5, FileMode.Open, FileAccess.Read);
+            StreamReader r = new StreamReader(fs);
+            String cipherstr = r.ReadLine();
+            r.Close();
+            fs.Close();
+            return cipherstr;
+        }
+        public Boolean verifyMD5File()
+        {
+
+            FileInfo fp = new FileInfo(filemd5);
+
+            if (fp.Exists) return true;
+            else return false;
+        }
+        
+
+    }
+}

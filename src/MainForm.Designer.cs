@@ -1,0 +1,189 @@
+using System;
+using System.Drawing;
+using System.Collections;
+using System.Windows.Forms;
+
+namespace PocketPasswordWallet
+{
+	public class MainForm : System.Windows.Forms.Form
+	{
+		private System.Windows.Forms.MenuItem menuItem1;
+		private System.Windows.Forms.MainMenu menu;
+		private System.Windows.Forms.Label label1;
+
+		private System.Windows.Forms.MenuItem add_item;
+		private System.Windows.Forms.MenuItem change_key;
+		private System.Windows.Forms.MenuItem del_item;
+		private System.Windows.Forms.MenuItem item_list;
+		private System.Windows.Forms.MenuItem exit;
+
+		private System.Windows.Forms.TreeView treeview;
+
+		public MainForm()
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			InitializeComponent();
+		}
+
+		/// <summary>
+		/// Clean up any resources being used.
+		/// </summary>
+		protected override void Dispose( bool disposing )
+		{
+			base.Dispose( disposing );
+		}
+
+
+		#region Windows Form Designer generated code
+
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{
+            this.menu = new System.Windows.Forms.MainMenu();
+            this.menuItem1 = new System.Windows.Forms.MenuItem();
+            this.add_item = new System.Windows.Forms.MenuItem();
+            this.item_list = new System.Windows.Forms.MenuItem();
+            this.del_item = new System.Windows.Forms.MenuItem();
+            this.change_key = new System.Windows.Forms.MenuItem();
+            this.label1 = new System.Windows.Forms.Label();
+            this.treeview = new System.Windows.Forms.TreeView();
+            this.exit = new System.Windows.Forms.MenuItem();
+            // 
+            // menu
+            // 
+            this.menu.MenuItems.Add(this.menuItem1);
+            // 
+            // menuItem1
+            // 
+            this.menuItem1.MenuItems.Add(this.add_item);
+            this.menuItem1.MenuItems.Add(this.item_list);
+            this.menuItem1.MenuItems.Add(this.del_item);
+            this.menuItem1.MenuItems.Add(this.change_key);
+            this.menuItem1.MenuItems.Add(this.exit);
+            this.menuItem1.Text = "functions";
+            // 
+            // add_item
+            // 
+            this.add_item.Text = "add item";
+            this.add_item.Click += new System.EventHandler(this.add_item_Click);
+            // 
+            // item_list
+            // 
+            this.item_list.Text = "item list";
+            this.item_list.Click += new System.EventHandler(this.item_list_Click);
+            // 
+            // del_item
+            // 
+            this.del_item.Text = "del item";
+            this.del_item.Click += new System.EventHandler(this.del_item_Click);
+            // 
+            // change_key
+            // 
+            this.change_key.Text = "change key";
+            this.change_key.Click += new System.EventHandler(this.change_key_Click);
+            // 
+            // label1
+            // 
+            this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Bold);
+            this.label1.Location = new System.Drawing.Point(8, 8);
+            this.label1.Size = new System.Drawing.Size(72, 16);
+            this.label1.Text = "List Item";
+            // 
+            // treeview
+            // 
+            this.treeview.ImageIndex = -1;
+            this.treeview.Location = new System.Drawing.Point(8, 40);
+            this.treeview.SelectedImageIndex = -1;
+            this.treeview.ShowLines = false;
+            this.treeview.ShowPlusMinus = false;
+            this.treeview.ShowRootLines = false;
+            this.treeview.Size = new System.Drawing.Size(224, 216);
+            this.treeview.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeview_AfterSelect);
+            // 
+            // exit
+            // 
+            this.exit.Text = "Exit";
+            this.exit.Click += new System.EventHandler(this.menuItem2_Click);
+            // 
+            // MainForm
+            // 
+            this.Controls.Add(this.treeview);
+            this.Controls.Add(this.label1);
+            this.Menu = this.menu;
+            this.Text = "Items";
+            this.Load += new System.EventHandler(this.main_Load);
+
+        }
+
+		#endregion
+
+        private void main_Load(object sender, System.EventArgs e)
+        {
+ 	        Global.Engine.LoadAccounts();
+            ArrayList list = Global.Engine.getAllAccounts();
+
+            foreach (account acc in list)
+            {
+                string strName = acc.getName() + ", " +Convert.ToString(acc.getID());
+                TreeNode n = new TreeNode(strName);
+                treeview.Nodes.Add(n);
+            }
+        }
+
+        private void change_key_Click(object sender, System.EventArgs e)
+        {
+            change_key frm = new change_key();
+            frm.Show();
+            this.Hide();
+        }
+
+        private void del_item_Click(object sender, System.EventArgs e)
+        {
+            DeleteItemForm frm = new DeleteItemForm();
+            frm.Show();
+            this.Hide();
+        }
+
+        private void item_list_Click(object sender, System.EventArgs e)
+        {
+            MainForm frm = new MainForm();
+            frm.Show();
+            this.Hide();
+        }
+
+        private void add_item_Click(object sender, System.EventArgs e)
+        {
+            AddItemForm frm = new AddItemForm();
+            frm.Show();
+            this.Hide();
+        }
+
+        private void treeview_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
+        {
+            string selitem = e.Node.Text;
+            string[] item1 = selitem.Split(',');
+            string item2 = item1[item1.Length - 1];
+            string[] item3 = item2.Split(' ');
+            string selid = item3[1];           
+            view_account accframe = new view_account(selid);
+            accframe.Show();
+            this.Hide();
+
+        }
+
+        private void load_accounts_Click(object sender, System.EventArgs e)
+        {
+            
+        }
+
+        private void menuItem2_Click(object sender, System.EventArgs e)
+        {
+            System.Windows.Forms.Application.Exit();
+        }
+	}
+}
