@@ -211,14 +211,14 @@ namespace PocketPasswordWallet
 
         private void item_list_Click(object sender, EventArgs e)
         {
-            main a = new main();
+            MainForm a = new MainForm();
             a.Show();
             this.Hide();
         }
 
         private void del_item_Click(object sender, EventArgs e)
         {
-            del a = new del();
+            DeleteItemForm a = new DeleteItemForm();
             a.Show();
             this.Hide();
         }
@@ -236,9 +236,9 @@ namespace PocketPasswordWallet
             if (this.pwd1box.Text == this.pwd2box.Text)
             {
                 if (this.descbox.Text == "") this.descbox.Text = "vuoto";
-                Global.DE.createAccount(this.namebox.Text, this.usernamebox.Text, this.pwd1box.Text, this.descbox.Text);
-                Global.DE.SaveAccounts();
-                main a = new main();
+                Global.Engine.createAccount(this.namebox.Text, this.usernamebox.Text, this.pwd1box.Text, this.descbox.Text);
+                Global.Engine.SaveAccounts();
+                MainForm a = new MainForm();
                 a.Show();
                 this.Hide();
             }
@@ -259,7 +259,7 @@ namespace PocketPasswordWallet
 
         private void button1_Click(object sender, EventArgs e)
         {
-            main a = new main();
+            MainForm a = new MainForm();
             a.Show();
             this.Hide();
         }

@@ -59,13 +59,13 @@ namespace PocketPasswordWallet
                         if (nodo.Name == "password") pwd = nodo.InnerText;
                         if (nodo.Name == "description") dsc = nodo.InnerText;
                     }
-                    if (!Global.DE.ExistAccount(id))
+                    if (!Global.Engine.ExistAccount(id))
                     {
                             
-                            nm = Global.DE.Decrypt3DES(nam);
-                            username = Global.DE.Decrypt3DES(unm);
-                            password = Global.DE.Decrypt3DES(pwd);
-                            desc = Global.DE.Decrypt3DES(dsc);
+                            nm = Global.Engine.Decrypt3DES(nam);
+                            username = Global.Engine.Decrypt3DES(unm);
+                            password = Global.Engine.Decrypt3DES(pwd);
+                            desc = Global.Engine.Decrypt3DES(dsc);
 
                             account temp = new account(id, nm, username, password, desc);
                             items.Add(id, temp);
@@ -107,10 +107,10 @@ namespace PocketPasswordWallet
                         pwd = temp.getPassword();
                         dsc = temp.getDesc();
                         
-                        nom = Global.DE.Encrypt3DES(nm);
-                        unm = Global.DE.Encrypt3DES(usr);
-                        pas = Global.DE.Encrypt3DES(pwd);
-                        nam = Global.DE.Encrypt3DES(dsc);
+                        nom = Global.Engine.Encrypt3DES(nm);
+                        unm = Global.Engine.Encrypt3DES(usr);
+                        pas = Global.Engine.Encrypt3DES(pwd);
+                        nam = Global.Engine.Encrypt3DES(dsc);
 
                         tw.WriteStartElement("", "Account", "");
                         tw.WriteStartAttribute("", "ID", "");

@@ -173,14 +173,14 @@ namespace PocketPasswordWallet
 
         private void item_list_Click(object sender, EventArgs e)
         {
-            main a = new main();
+            MainForm a = new MainForm();
             a.Show();
             this.Hide();
         }
 
         private void del_item_Click(object sender, EventArgs e)
         {
-            del a = new del();
+            DeleteItemForm a = new DeleteItemForm();
             a.Show();
             this.Hide();
         }
@@ -203,8 +203,8 @@ namespace PocketPasswordWallet
             if (this.oldkeybox.Text == Global.KEY && this.newkeybox.Text.Length == 12)
             {
                 Global.KEY = this.newkeybox.Text;
-                Global.DE.SaveMD5(this.newkeybox.Text);
-                Global.DE.SaveAccounts();
+                Global.Engine.SaveMD5(this.newkeybox.Text);
+                Global.Engine.SaveAccounts();
 
             }
             else MessageBox.Show("Key set error!");
