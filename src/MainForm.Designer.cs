@@ -103,6 +103,7 @@ namespace PocketPasswordWallet
             this.treeview.ShowPlusMinus = false;
             this.treeview.ShowRootLines = false;
             this.treeview.Size = new System.Drawing.Size(224, 216);
+            this.treeview.BeforeSelect += new System.Windows.Forms.TreeViewCancelEventHandler(this.treeview_BeforeSelect);
             this.treeview.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(this.treeview_AfterSelect);
             // 
             // exit
@@ -161,6 +162,12 @@ namespace PocketPasswordWallet
             AddItemForm frm = new AddItemForm();
             frm.Show();
             this.Hide();
+        }
+
+        private void treeview_BeforeSelect(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)
+        {
+            // Mono selects the first node by itself when the list takes focus: only a user's choice counts.
+            e.Cancel = (e.Action == System.Windows.Forms.TreeViewAction.Unknown);
         }
 
         private void treeview_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
