@@ -216,7 +216,7 @@ namespace PocketPasswordWallet
             byte[] data = System.Text.Encoding.ASCII.GetBytes(datastr);
             
             byte[] dataenc = des3.EncryptValue(data);
-            return System.Text.Encoding.Unicode.GetString(dataenc, 0, Convert.ToInt32(dataenc.Length));
+            return Convert.ToBase64String(dataenc);
 
         }
         public string EncryptMD5(String datastr)
@@ -239,7 +239,7 @@ namespace PocketPasswordWallet
 
             des3.Key = key;
             des3.IV = IV;
-            byte[] data = System.Text.Encoding.Unicode.GetBytes(cipherstr);
+            byte[] data = Convert.FromBase64String(cipherstr);
 
             byte[] datadec = des3.DecryptValue(data);
 
