@@ -61,6 +61,12 @@ namespace PocketPasswordWallet
             this.button1 = new System.Windows.Forms.Button();
             this.menu = new System.Windows.Forms.MainMenu();
             // 
+            // menu
+            // 
+            this.menu.MenuItems.Add(this.item_list);
+            this.menu.MenuItems.Add(this.del_item);
+            this.menu.MenuItems.Add(this.change_key);
+            // 
             // del_item
             // 
             this.del_item.Text = "del item";
