@@ -5,7 +5,7 @@ using Xunit;
 
 namespace PocketPasswordWallet.Tests
 {
-    public class StartTests : Ui
+    public class KeyTests : Ui
     {
         [Fact]
         public void FirstStartSetsTheKey()
@@ -48,6 +48,32 @@ namespace PocketPasswordWallet.Tests
                 Assert.True(next.Visible);
             }
             Assert.Equal(lists, Application.OpenForms.OfType<MainForm>().Count());
+        }
+
+        [Fact]
+        public void ChangeKeyCarriesTheAccountsOver()
+        {
+            SetKeyAndLogIn("abcdefghijkl");
+            Add("gmail2", "bob", "s3cret!1", "s3cret!1", "mail1");
+            Pick(Shown<MainForm>(), "change key");
+            change_key change = Shown<change_key>();
+            byte[] md5 = File.ReadAllBytes("PPWData.dat"), xml = File.ReadAllBytes("PPW.xml");
+
+            Type(change, "oldkeybox", "abcdefghijkx");
+            Type(change, "newkeybox", "passwordpass");
+            Assert.Equal(new[] { "Key set error!" }, Click(change, "button1"));
+            Type(change, "oldkeybox", "abcdefghijkl");
+            Type(change, "newkeybox", "passwordpas");
+            Assert.Equal(new[] { "Key set error!" }, Click(change, "button1"));
+            Assert.Equal(md5, File.ReadAllBytes("PPWData.dat"));
+            Assert.Equal(xml, File.ReadAllBytes("PPW.xml"));
+
+            Type(change, "newkeybox", "passwordpass");
+            Click(change, "button1");
+            Assert.Equal(new[] { "Error: password invalid!" }, LogIn("abcdefghijkl"));
+            LogIn("passwordpass");
+            Assert.Equal(new[] { "gmail2, 1" }, Nodes(Shown<MainForm>()));
+            Assert.Equal(new[] { new[] { "gmail2", "bob", "s3cret!1", "mail1" } }, Stored("passwordpass"));
         }
     }
 }
