@@ -243,7 +243,7 @@ namespace PocketPasswordWallet
             {
                 if (this.descbox.Text == "") this.descbox.Text = "vuoto";
                 Global.Engine.createAccount(this.namebox.Text, this.usernamebox.Text, this.pwd1box.Text, this.descbox.Text);
-                Global.Engine.SaveAccounts();
+                if (!Global.Engine.SaveAccounts()) return;
                 MainForm a = new MainForm();
                 a.Show();
                 this.Hide();

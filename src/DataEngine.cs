@@ -85,9 +85,10 @@ namespace PocketPasswordWallet
             }
         }
         
-        public void SaveAccounts()
+        public bool SaveAccounts()
         {
-                XmlTextWriter tw = new XmlTextWriter(filename, null);
+                MemoryStream ms = new MemoryStream();
+                XmlTextWriter tw = new XmlTextWriter(ms, null);
                 try
                 {
                     tw.WriteStartDocument();
@@ -132,13 +133,16 @@ namespace PocketPasswordWallet
                     }
                     tw.WriteEndElement();
                     tw.Flush();
+                    File.WriteAllBytes(filename, ms.ToArray());
 
                     MessageBox.Show("Salvataggio completato con successo!");
+                    return true;
 
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.ToString());
+                    return false;
 
                 }
                 finally

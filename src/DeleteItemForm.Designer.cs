@@ -185,7 +185,7 @@ namespace PocketPasswordWallet
                 string[] item3 = item2.Split(' ');
                 string selid = item3[1];
                 Global.Engine.deleteAccount(Convert.ToInt32(selid));
-                Global.Engine.SaveAccounts();
+                if (!Global.Engine.SaveAccounts()) return;
 
                 MessageBox.Show("Account DELETED!");
                 MainForm frm = new MainForm();

@@ -204,7 +204,11 @@ namespace PocketPasswordWallet
             {
                 Global.KEY = this.newkeybox.Text;
                 Global.Engine.SaveMD5(this.newkeybox.Text);
-                Global.Engine.SaveAccounts();
+                if (!Global.Engine.SaveAccounts())
+                {
+                    Global.KEY = this.oldkeybox.Text;
+                    Global.Engine.SaveMD5(this.oldkeybox.Text);
+                }
 
             }
             else MessageBox.Show("Key set error!");

@@ -212,7 +212,7 @@ namespace PocketPasswordWallet
             {
                 // save account
                 Global.Engine.modifyAccount(id, namebox.Text, usernamebox.Text, pwd1box.Text, descbox.Text);
-                Global.Engine.SaveAccounts();
+                if (!Global.Engine.SaveAccounts()) return;
 
                 // go back to main
                 MainForm frm = new MainForm();

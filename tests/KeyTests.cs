@@ -65,6 +65,8 @@ namespace PocketPasswordWallet.Tests
             Type(change, "oldkeybox", "abcdefghijkl");
             Type(change, "newkeybox", "passwordpas");
             Assert.Equal(new[] { "Key set error!" }, Click(change, "button1"));
+            Type(change, "newkeybox", "passpasspass"); // a weak Triple DES key: saving under it fails
+            Click(change, "button1");
             Assert.Equal(md5, File.ReadAllBytes("PPWData.dat"));
             Assert.Equal(xml, File.ReadAllBytes("PPW.xml"));
 
