@@ -112,7 +112,7 @@ namespace PocketPasswordWallet
             {
                 keyset frm = new keyset();
                 frm.Show();
-                this.Hide();
+                this.BeginInvoke(new MethodInvoker(this.Hide));
 
             }
         }

@@ -12,6 +12,8 @@ namespace PocketPasswordWallet.Tests
         {
             login first = new login();
             first.Show();
+            Application.DoEvents();
+            Assert.False(first.Visible);
             keyset set = Shown<keyset>();
             Assert.NotNull(set);
 
