@@ -265,11 +265,11 @@ namespace PocketPasswordWallet
         {
 
             FileStream fs = new FileStream(filemd5, FileMode.Open, FileAccess.Read);
-            StreamReader r = new StreamReader(fs);
-            String cipherstr = r.ReadLine();
+            StreamReader r = new StreamReader(fs, new UTF8Encoding(false), false);
+            String cipherstr = r.ReadToEnd();
             r.Close();
             fs.Close();
-            return cipherstr;
+            return cipherstr.Substring(0, cipherstr.Length - Environment.NewLine.Length);
         }
         public Boolean verifyMD5File()
         {

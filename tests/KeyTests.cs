@@ -37,13 +37,14 @@ namespace PocketPasswordWallet.Tests
         [Fact]
         public void LoginTakesOnlyTheKeySet()
         {
-            Assert.NotNull(SetKeyAndLogIn("abcdefghijkl"));
+            // This key's MD5, kept as UTF-16 text, holds a line break.
+            Assert.NotNull(SetKeyAndLogIn("ffkwemlmtlte"));
             int lists = Application.OpenForms.OfType<MainForm>().Count();
 
             login next = new login();
             next.Show();
             Assert.Null(Shown<keyset>());
-            foreach (string wrong in new[] { "abcdefghijkx", "abcdefghijk" })
+            foreach (string wrong in new[] { "ffkwemlmtltx", "ffkwemlmtlt" })
             {
                 Type(next, "passwordbox", wrong);
                 Assert.Equal(new[] { "Error: password invalid!" }, Click(next, "okbutton"));
