@@ -217,7 +217,7 @@ namespace PocketPasswordWallet
             byte[] IV = System.Text.Encoding.Unicode.GetBytes("asde");
             des3.Key = key;
             des3.IV = IV;
-            byte[] data = System.Text.Encoding.ASCII.GetBytes(datastr);
+            byte[] data = System.Text.Encoding.UTF8.GetBytes(datastr);
             
             byte[] dataenc = des3.EncryptValue(data);
             return Convert.ToBase64String(dataenc);
@@ -247,7 +247,7 @@ namespace PocketPasswordWallet
 
             byte[] datadec = des3.DecryptValue(data);
 
-            return System.Text.Encoding.ASCII.GetString(datadec, 0, (datadec.Length));
+            return System.Text.Encoding.UTF8.GetString(datadec, 0, (datadec.Length));
 
         }
 

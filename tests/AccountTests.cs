@@ -23,9 +23,9 @@ namespace PocketPasswordWallet.Tests
             Assert.Equal(new[] { Saved }, Click(add, "addbutton"));
             Assert.False(add.Visible);
             Assert.Equal(new[] { "gmail2, 1" }, Nodes(Shown<MainForm>()));
-            Assert.Equal(new[] { Saved }, Add("alice8", "bob", "pw", "pw", ""));
+            Assert.Equal(new[] { Saved }, Add("alice8", "bøb", "pw", "pw", ""));
             Assert.DoesNotContain("s3cret!1", File.ReadAllText("PPW.xml"));
-            Assert.Equal(new[] { new[] { "gmail2", "bob6", "s3cret!1", "mail1" }, new[] { "alice8", "bob", "pw", "vuoto" } },
+            Assert.Equal(new[] { new[] { "gmail2", "bob6", "s3cret!1", "mail1" }, new[] { "alice8", "bøb", "pw", "vuoto" } },
                 Stored("abcdefghijkl"));
         }
 
