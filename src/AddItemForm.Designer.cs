@@ -212,28 +212,28 @@ namespace PocketPasswordWallet
         {
             AddItemForm a = new AddItemForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void item_list_Click(object sender, EventArgs e)
         {
             MainForm a = new MainForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void del_item_Click(object sender, EventArgs e)
         {
             DeleteItemForm a = new DeleteItemForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void change_key_Click(object sender, EventArgs e)
         {
             change_key a = new change_key();
             a.Show();
-            this.Hide();
+            this.Close();
             
         }
 
@@ -246,7 +246,7 @@ namespace PocketPasswordWallet
                 if (!Global.Engine.SaveAccounts()) return;
                 MainForm a = new MainForm();
                 a.Show();
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -267,7 +267,7 @@ namespace PocketPasswordWallet
         {
             MainForm a = new MainForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
     }
 }

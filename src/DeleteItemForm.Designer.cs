@@ -142,28 +142,28 @@ namespace PocketPasswordWallet
         {
             change_key frm = new change_key();
             frm.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void del_item_Click(object sender, System.EventArgs e)
         {
             DeleteItemForm frm = new DeleteItemForm();
             frm.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void item_list_Click(object sender, System.EventArgs e)
         {
             MainForm frm = new MainForm();
             frm.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void add_item_Click(object sender, System.EventArgs e)
         {
             AddItemForm frm = new AddItemForm();
             frm.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void treeview_BeforeSelect(object sender, System.Windows.Forms.TreeViewCancelEventArgs e)

@@ -168,21 +168,21 @@ namespace PocketPasswordWallet
             
             AddItemForm a = new AddItemForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void item_list_Click(object sender, EventArgs e)
         {
             MainForm a = new MainForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void del_item_Click(object sender, EventArgs e)
         {
             DeleteItemForm a = new DeleteItemForm();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void menuItem2_Click(object sender, EventArgs e)
@@ -190,7 +190,7 @@ namespace PocketPasswordWallet
             
             change_key a = new change_key();
             a.Show();
-            this.Hide();
+            this.Close();
         }
 
         private void exit_Click(object sender, EventArgs e)

@@ -217,7 +217,7 @@ namespace PocketPasswordWallet
                 // go back to main
                 MainForm frm = new MainForm();
                 frm.Show();
-                this.Hide();
+                this.Close();
             }
             else
             {
@@ -232,7 +232,7 @@ namespace PocketPasswordWallet
             // back to main form
             MainForm frm = new MainForm();
             frm.Show();
-            this.Hide();
+            this.Close();
         }
 
 	}

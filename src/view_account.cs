@@ -147,10 +147,9 @@ namespace PocketPasswordWallet
 
         private void closebutton_Click(object sender, EventArgs e)
         {
-            // A new MainForm is built on every close, and this form is only hidden, not closed.
             MainForm form = new MainForm();
             form.Show();
-            this.Hide();
+            this.Close();
         }
 
 
@@ -163,7 +162,7 @@ namespace PocketPasswordWallet
         {
             modify_account form = new modify_account(idaccount);
             form.Show();
-            this.Hide();
+            this.Close();
         }
     }
 }
