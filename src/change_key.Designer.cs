@@ -13,7 +13,7 @@ namespace PocketPasswordWallet
         private TextBox oldkeybox;
         private System.Windows.Forms.Label label3;
         private TextBox newkeybox;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button changekeybutton;
         #endregion
 
         private System.Windows.Forms.MenuItem menuItem1;
@@ -48,7 +48,7 @@ namespace PocketPasswordWallet
             this.oldkeybox = new TextBox();
             this.label3 = new System.Windows.Forms.Label();
             this.newkeybox = new TextBox();
-            this.button1 = new System.Windows.Forms.Button();
+            this.changekeybutton = new System.Windows.Forms.Button();
             this.label4 = new System.Windows.Forms.Label();
 
 
@@ -84,7 +84,7 @@ namespace PocketPasswordWallet
             // chkey
             // 
             this.chkey.Text = "change key";
-            this.chkey.Click += new System.EventHandler(this.menuItem2_Click);
+            this.chkey.Click += new System.EventHandler(this.chkey_Click);
             // 
             // exit
             // 
@@ -126,12 +126,12 @@ namespace PocketPasswordWallet
             this.newkeybox.Text = "";
             this.newkeybox.PasswordChar = '*';
             // 
-            // button1
+            // changekeybutton
             // 
-            this.button1.Location = new System.Drawing.Point( 8, 224 );
-            this.button1.Size = new System.Drawing.Size( 224, 24 );
-            this.button1.Text = "Change Key";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.changekeybutton.Location = new System.Drawing.Point( 8, 224 );
+            this.changekeybutton.Size = new System.Drawing.Size( 224, 24 );
+            this.changekeybutton.Text = "Change Key";
+            this.changekeybutton.Click += new System.EventHandler(this.changekeybutton_Click);
             // 
             // label4
             // 
@@ -145,7 +145,7 @@ namespace PocketPasswordWallet
             // change_key
             // 
             this.Controls.Add(label4);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.changekeybutton);
             this.Controls.Add(this.newkeybox);
             this.Controls.Add(this.label3);
             this.Controls.Add(this.oldkeybox);
@@ -185,7 +185,7 @@ namespace PocketPasswordWallet
             this.Close();
         }
 
-        private void menuItem2_Click(object sender, EventArgs e)
+        private void chkey_Click(object sender, EventArgs e)
         {
             
             change_key a = new change_key();
@@ -198,7 +198,7 @@ namespace PocketPasswordWallet
             Application.Exit();
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void changekeybutton_Click(object sender, EventArgs e)
         {
             if (this.oldkeybox.Text == Global.KEY && this.newkeybox.Text.Length == 12)
             {

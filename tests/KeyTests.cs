@@ -64,17 +64,17 @@ namespace PocketPasswordWallet.Tests
 
             Type(change, "oldkeybox", "abcdefghijkx");
             Type(change, "newkeybox", "passwordpass");
-            Assert.Equal(new[] { "Key set error!" }, Click(change, "button1"));
+            Assert.Equal(new[] { "Key set error!" }, Click(change, "changekeybutton"));
             Type(change, "oldkeybox", "abcdefghijkl");
             Type(change, "newkeybox", "passwordpas");
-            Assert.Equal(new[] { "Key set error!" }, Click(change, "button1"));
+            Assert.Equal(new[] { "Key set error!" }, Click(change, "changekeybutton"));
             Type(change, "newkeybox", "passpasspass"); // a weak Triple DES key: saving under it fails
-            Click(change, "button1");
+            Click(change, "changekeybutton");
             Assert.Equal(md5, File.ReadAllBytes("PPWData.dat"));
             Assert.Equal(xml, File.ReadAllBytes("PPW.xml"));
 
             Type(change, "newkeybox", "passwordpass");
-            Click(change, "button1");
+            Click(change, "changekeybutton");
             Assert.Equal(new[] { "Error: password invalid!" }, LogIn("abcdefghijkl"));
             LogIn("passwordpass");
             Assert.Equal(new[] { "gmail2, 1" }, Nodes(Shown<MainForm>()));
