@@ -109,7 +109,7 @@ namespace PocketPasswordWallet
             // exit
             // 
             this.exit.Text = "Exit";
-            this.exit.Click += new System.EventHandler(this.menuItem2_Click);
+            this.exit.Click += new System.EventHandler(this.exit_Click);
             // 
             // MainForm
             // 
@@ -188,7 +188,7 @@ namespace PocketPasswordWallet
             
         }
 
-        private void menuItem2_Click(object sender, System.EventArgs e)
+        private void exit_Click(object sender, System.EventArgs e)
         {
             System.Windows.Forms.Application.Exit();
         }
