@@ -24,7 +24,7 @@ namespace PocketPasswordWallet
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.TextBox pwd2box;
         private System.Windows.Forms.Label label5;
-        private Button button1;
+        private Button closebutton;
         private MainMenu menu;
         private TextBox descbox;
         #endregion
@@ -58,7 +58,7 @@ namespace PocketPasswordWallet
             this.description = new System.Windows.Forms.TabPage();
             this.descbox = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.closebutton = new System.Windows.Forms.Button();
             this.menu = new System.Windows.Forms.MainMenu();
             // 
             // menu
@@ -182,19 +182,19 @@ namespace PocketPasswordWallet
             this.label5.Size = new System.Drawing.Size( 88, 16 );
             this.label5.Text = "Description";
             // 
-            // button1
+            // closebutton
             // 
-            this.button1.Location = new System.Drawing.Point( 160, 232 );
-            this.button1.Size = new System.Drawing.Size( 72, 24 );
-            this.button1.Text = "Close";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.closebutton.Location = new System.Drawing.Point( 160, 232 );
+            this.closebutton.Size = new System.Drawing.Size( 72, 24 );
+            this.closebutton.Text = "Close";
+            this.closebutton.Click += new System.EventHandler(this.closebutton_Click);
             // 
             // AddItemForm
             // 
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size( 240, 270 );
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.closebutton);
             this.Controls.Add(this.tab);
             this.Controls.Add(this.addbutton);
             this.Menu = this.menu;
@@ -263,7 +263,7 @@ namespace PocketPasswordWallet
 
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void closebutton_Click(object sender, EventArgs e)
         {
             MainForm a = new MainForm();
             a.Show();

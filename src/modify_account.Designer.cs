@@ -20,7 +20,7 @@ namespace PocketPasswordWallet
 		private System.Windows.Forms.TabPage description;
         private System.Windows.Forms.TextBox descbox;
 		private System.Windows.Forms.Label label5;
-		private System.Windows.Forms.Button button1;
+		private System.Windows.Forms.Button closebutton;
 		private System.Windows.Forms.MainMenu menu;
 
         private int id;
@@ -66,7 +66,7 @@ namespace PocketPasswordWallet
             this.description = new System.Windows.Forms.TabPage();
             this.descbox = new System.Windows.Forms.TextBox();
             this.label5 = new System.Windows.Forms.Label();
-            this.button1 = new System.Windows.Forms.Button();
+            this.closebutton = new System.Windows.Forms.Button();
             this.menu = new System.Windows.Forms.MainMenu();
             // 
             // okbutton
@@ -168,19 +168,19 @@ namespace PocketPasswordWallet
             this.label5.Size = new System.Drawing.Size(88, 16);
             this.label5.Text = "Description";
             // 
-            // button1
+            // closebutton
             // 
-            this.button1.Location = new System.Drawing.Point(160, 232);
-            this.button1.Size = new System.Drawing.Size(72, 24);
-            this.button1.Text = "Close";
-            this.button1.Click += new System.EventHandler(this.button1_Click);
+            this.closebutton.Location = new System.Drawing.Point(160, 232);
+            this.closebutton.Size = new System.Drawing.Size(72, 24);
+            this.closebutton.Text = "Close";
+            this.closebutton.Click += new System.EventHandler(this.closebutton_Click);
             // 
             // modify_account
             // 
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(240, 270);
-            this.Controls.Add(this.button1);
+            this.Controls.Add(this.closebutton);
             this.Controls.Add(this.tab);
             this.Controls.Add(this.okbutton);
             this.Menu = this.menu;
@@ -199,11 +199,6 @@ namespace PocketPasswordWallet
             pwd1box.Text = acc.getPassword();
             pwd2box.Text = acc.getPassword();
             descbox.Text = acc.getDesc();
-        }
-
-        private void closebutton_Click(object sender, System.EventArgs e)
-        {
-            
         }
 
         private void okbutton_Click(object sender, System.EventArgs e)
@@ -227,7 +222,7 @@ namespace PocketPasswordWallet
             }
         }
 
-        private void button1_Click(object sender, System.EventArgs e)
+        private void closebutton_Click(object sender, System.EventArgs e)
         {
             // back to main form
             MainForm frm = new MainForm();
