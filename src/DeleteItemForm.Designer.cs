@@ -180,10 +180,10 @@ namespace PocketPasswordWallet
             {
 
                 string selitem = e.Node.Text;
-                string[] item1 = selitem.Split(',');
-                string item2 = item1[item1.Length - 1];
-                string[] item3 = item2.Split(' ');
-                string selid = item3[1];
+                string[] parts = selitem.Split(',');
+                string idpart = parts[parts.Length - 1];
+                string[] idwords = idpart.Split(' ');
+                string selid = idwords[1];
                 Global.Engine.deleteAccount(Convert.ToInt32(selid));
                 if (!Global.Engine.SaveAccounts()) return;
 

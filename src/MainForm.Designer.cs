@@ -173,10 +173,10 @@ namespace PocketPasswordWallet
         private void treeview_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             string selitem = e.Node.Text;
-            string[] item1 = selitem.Split(',');
-            string item2 = item1[item1.Length - 1];
-            string[] item3 = item2.Split(' ');
-            string selid = item3[1];           
+            string[] parts = selitem.Split(',');
+            string idpart = parts[parts.Length - 1];
+            string[] idwords = idpart.Split(' ');
+            string selid = idwords[1];           
             view_account accframe = new view_account(selid);
             accframe.Show();
             this.Hide();
