@@ -51,8 +51,8 @@ namespace PocketPasswordWallet
                         foreach (XmlAttribute attri in child.Attributes)
                             if (attri.Name == "ID") id = Convert.ToInt32(attri.InnerText);
                     }
-                    XmlNodeList node = child.ChildNodes;
-                    foreach (XmlNode nodo in node)
+                    XmlNodeList nodes = child.ChildNodes;
+                    foreach (XmlNode nodo in nodes)
                     {
                         if (nodo.Name == "name") nam = nodo.InnerText;
                         if (nodo.Name == "username") unm = nodo.InnerText;
@@ -75,12 +75,12 @@ namespace PocketPasswordWallet
             }
             else
             {
-                XmlTextWriter textWritter = new XmlTextWriter(filename, null);
-                textWritter.WriteStartDocument();
-                textWritter.WriteStartElement("", "Accounts", "");
-                textWritter.WriteEndElement();
-                textWritter.Flush();
-                textWritter.Close();    
+                XmlTextWriter textWriter = new XmlTextWriter(filename, null);
+                textWriter.WriteStartDocument();
+                textWriter.WriteStartElement("", "Accounts", "");
+                textWriter.WriteEndElement();
+                textWriter.Flush();
+                textWriter.Close();    
 
             }
         }
@@ -94,14 +94,12 @@ namespace PocketPasswordWallet
                     tw.WriteStartDocument();
                     tw.WriteStartElement("", "Accounts", "");
                     ICollection keys = items.Keys;
-                    string usr, pwd, nm, nom, unm, nam, pas, dsc;
+                    string usr, pwd, nm, nom, unm, pas, dsc, dscenc;
                     
                     account temp;
 
                     foreach (int key in keys)
                     {
-                        usr = ""; pwd = ""; nm = ""; nom = ""; unm = ""; nam = ""; pas = ""; dsc = "";
-
                         temp = (account)items[key];
                         nm = temp.getName();
                         usr = temp.getUsername();
@@ -111,7 +109,7 @@ namespace PocketPasswordWallet
                         nom = Global.Engine.Encrypt3DES(nm);
                         unm = Global.Engine.Encrypt3DES(usr);
                         pas = Global.Engine.Encrypt3DES(pwd);
-                        nam = Global.Engine.Encrypt3DES(dsc);
+                        dscenc = Global.Engine.Encrypt3DES(dsc);
 
                         tw.WriteStartElement("", "Account", "");
                         tw.WriteStartAttribute("", "ID", "");
@@ -127,7 +125,7 @@ namespace PocketPasswordWallet
                         tw.WriteString(pas);
                         tw.WriteEndElement();
                         tw.WriteStartElement("", "description", "");
-                        tw.WriteString(nam);
+                        tw.WriteString(dscenc);
                         tw.WriteEndElement();
                         tw.WriteEndElement();
                     }
@@ -230,7 +228,7 @@ namespace PocketPasswordWallet
             byte[] data = System.Text.Encoding.ASCII.GetBytes(datastr);
 
             byte[] dataenc = md5.ComputeHash(data);
-            return System.Text.Encoding.Unicode.GetString(dataenc, 0, Convert.ToInt32(dataenc.Length));
+            return System.Text.Encoding.Unicode.GetString(dataenc, 0, dataenc.Length);
 
         }
 
@@ -247,7 +245,7 @@ namespace PocketPasswordWallet
 
             byte[] datadec = des3.DecryptValue(data);
 
-            return System.Text.Encoding.UTF8.GetString(datadec, 0, (datadec.Length));
+            return System.Text.Encoding.UTF8.GetString(datadec, 0, datadec.Length);
 
         }
 
