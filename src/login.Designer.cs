@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using OpenNETCF.ComponentModel;
 using System.Resources;
 
 namespace PocketPasswordWallet

@@ -2,10 +2,6 @@
 // only the members this program calls, handing the work on to System.Security.Cryptography.
 using System.Security.Cryptography;
 
-namespace OpenNETCF.ComponentModel
-{
-}
-
 namespace OpenNETCF.Security.Cryptography
 {
     public class TripleDESCryptoServiceProvider
