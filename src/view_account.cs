@@ -41,7 +41,6 @@ namespace PocketPasswordWallet
             this.descbox.Text = tempacc.getDesc();
         }
         #endregion
-        #region More code
         #region Dispose
         protected override void Dispose(bool disposing)
         {
@@ -142,7 +141,6 @@ namespace PocketPasswordWallet
             this.Load += new System.EventHandler(this.view_account_Load);
 
         }
-        #endregion
         #endregion
 
         private void closebutton_Click(object sender, EventArgs e)
